@@ -1,0 +1,57 @@
+using System;
+using System.Net;
+using System.Net.Cache;
+
+namespace Crosstales.OnlineCheck.Util
+{
+   /// <summary>Not cached WebClients.</summary>
+   public class CTWebClientNotCached : Crosstales.Common.Util.CTWebClient
+   {
+
+      #region Constructor
+
+      /// <summary>Instantiate the class.</summary>
+      public CTWebClientNotCached() : base(5000, 20)
+      {
+      }
+
+      /// <summary>
+      /// Instantiate the class.
+      /// </summary>
+      /// <param name="timeout">Timeout of the WebQuest (optional, default: 5000 ms).</param>
+      /// <param name="connectionLimit">Limit for the connections (optional, default: 20).</param>
+      public CTWebClientNotCached(int timeout, int connectionLimit = 20) : base(timeout, connectionLimit)
+      {
+      }
+
+      #endregion
+
+
+      #region Overridden methods
+
+      /// <summary>
+      /// Every request made by this client goes through here, so each one gets the timeout and
+      /// no-cache policy.
+      /// </summary>
+      protected override WebRequest GetWebRequest(Uri uri)
+      {
+         WebRequest w = base.GetWebRequest(uri);
+
+         // A null request is passed back unchanged.
+         if (w != null)
+         {
+            // Copies the client's timeout in milliseconds onto the request, for example 5000 for
+            // the default constructor.
+            w.Timeout = base.Timeout;
+            // NoCacheNoStore neither reads from nor writes to any cache, so each check reaches the
+            // server.
+            HttpRequestCachePolicy cache = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
+            w.CachePolicy = cache;
+         }
+
+         return w;
+      }
+
+      #endregion
+   }
+}
