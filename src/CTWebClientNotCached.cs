@@ -35,21 +35,21 @@ namespace Crosstales.OnlineCheck.Util
       /// </summary>
       protected override WebRequest GetWebRequest(Uri uri)
       {
-         WebRequest w = base.GetWebRequest(uri);
+         WebRequest request = base.GetWebRequest(uri);
 
          // A null request is passed back unchanged.
-         if (w != null)
+         if (request != null)
          {
             // Copies the client's timeout in milliseconds onto the request, for example 5000 for
             // the default constructor.
-            w.Timeout = base.Timeout;
+            request.Timeout = base.Timeout;
             // NoCacheNoStore neither reads from nor writes to any cache, so each check reaches the
             // server.
             HttpRequestCachePolicy cache = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
-            w.CachePolicy = cache;
+            request.CachePolicy = cache;
          }
 
-         return w;
+         return request;
       }
 
       #endregion
