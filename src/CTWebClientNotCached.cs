@@ -45,8 +45,7 @@ namespace Crosstales.OnlineCheck.Util
             request.Timeout = base.Timeout;
             // NoCacheNoStore neither reads from nor writes to any cache, so each check reaches the
             // server.
-            HttpRequestCachePolicy cache = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
-            request.CachePolicy = cache;
+            request.CachePolicy = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
          }
 
          return request;
