@@ -18,7 +18,7 @@ namespace Crosstales.OnlineCheck.Util
       /// <summary>
       /// Instantiate the class.
       /// </summary>
-      /// <param name="timeout">Timeout of the WebQuest (optional, default: 5000 ms).</param>
+      /// <param name="timeout">Timeout of the WebRequest (optional, default: 5000 ms).</param>
       /// <param name="connectionLimit">Limit for the connections (optional, default: 20).</param>
       public CTWebClientNotCached(int timeout, int connectionLimit = 20) : base(timeout, connectionLimit)
       {
